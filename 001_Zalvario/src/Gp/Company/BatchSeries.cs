@@ -1,0 +1,13 @@
+namespace Zalvario.Gp.Company
+{
+	public enum BatchSeries : byte
+	{
+		All = 1,
+		Financial = 2,
+		Sales = 3,
+		Purchasing = 4,
+		Inventory = 5,
+		Payroll = 6,
+		Project = 7
+	}
+}

@@ -1,0 +1,37 @@
+namespace Zalvario.Gp.Company
+{
+	public enum BatchStatus : short
+	{
+		Available = 0,
+		BatchPosting = 1,
+		BatchBeingDeleted = 2,
+		BatchReceivingTransactions = 3,
+		BatchDonePosting = 4,
+		BeingPrinted = 5,
+		BeingUpdated = 6,
+		InterruptedWhilePosting = 7,
+		InterruptedWhilePrinting = 8,
+		InterruptedWhileUpdating = 9,
+		RecurringBatchErrorsTransactionsDidNotPost = 10,
+		SingleBatchErrorTransactionsDidNotPost = 11,
+		ErrorWhilePostingComputerChecks = 15,
+		InterruptedWhileProcessingComputerChecks = 20,
+		InterruptedWhilePrintingComputerChecksAlign = 25,
+		InterruptedWhilePrintingComputerChecks = 30,
+		InterruptedWhilePrintingComputerChecksAlignBeforeReprintComputerChecks = 35,
+		InterruptedWhileVoidingChecks = 40,
+		InterruptedWhileReprintingChecks = 45,
+		InterruptedWhileProcessingRemittanceReport = 50,
+		InterruptedWhileProcessingRemittanceReportAlign = 55,
+		InterruptedWhilePrintingRemittanceReport = 60,
+		ProcessingComputerChecks = 100,
+		CheckAlignBeingPrintedBeforePrintChecks = 105,
+		PrintingComputerChecks = 110,
+		CheckAlignBeingPrintedBeforeReprintChecks = 115,
+		VoidingComputerChecks = 120,
+		ReprintComputerChecks = 125,
+		RemittanceReport = 130,
+		PrintingRemittanceAlignForm = 135,
+		PrintingRemittanceForm = 140,
+	}
+}

@@ -1,0 +1,15 @@
+namespace Zalvario.Gp.Company
+{
+	public enum CheckFormat : byte
+	{
+		NoStub = 1,
+		StubOnTop = 2,
+		StubOnBottom = 3,
+		StubTopBottomText = 4,
+		StubTopBottomGraphical = 5,
+		StubStubCheque = 6,
+		ThreePerPageNoStub = 7,
+		UserDefinedCheque1 = 8,
+		UserDefinedCheque2 = 9
+	}
+}

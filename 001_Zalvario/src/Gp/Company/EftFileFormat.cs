@@ -1,0 +1,8 @@
+namespace Zalvario.Gp.Company
+{
+	public enum EftFileFormat : byte
+	{
+		Domestic = 1,
+		Foreign = 2
+	}
+}

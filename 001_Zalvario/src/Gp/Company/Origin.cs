@@ -1,0 +1,9 @@
+namespace Zalvario.Gp.Company
+{
+	public enum Origin : byte
+	{
+		TransactionEntry = 1,
+		ComputerCheckEntry = 2,
+		ManualPayments = 3
+	}
+}

@@ -1,0 +1,44 @@
+using System.Data.Entity;
+using System.Linq;
+using System.Data.SqlClient;
+using System;
+using Zalvario.Gp.Company;
+
+namespace Zalvario.Gp.System
+{
+    internal class SystemModel : DbContext
+    {
+        public SystemModel(string nameOrConnectionString = "name=SystemModel")
+            : base(nameOrConnectionString)
+        {
+            Database.SetInitializer<SystemModel>(null);
+        }
+
+        public SystemModel(SqlConnection connection)
+            : base(connection, false)
+        {
+            Database.SetInitializer<SystemModel>(null);
+        }
+
+        public virtual DbSet<McCurrencySetp> CurrencySetups { get;  set; }
+
+
+        public static SystemModel GetForCompany(SqlConnection connection)
+        {
+            using (var system = new CompanyModel(connection))
+            {
+
+                var systemDb = system.SystemSetting.Select(s => s.DatabaseName).FirstOrDefault();
+
+                if (string.IsNullOrEmpty(systemDb))
+                    throw new Exception("Cannot find system database from company setup");
+
+                var sysConn = (SqlConnection)((ICloneable)connection).Clone();
+                sysConn.Open();
+                sysConn.ChangeDatabase(systemDb);
+                
+                return new SystemModel(sysConn);
+            }
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Zalvario.Purchasing
+{
+	public static class Constants
+	{
+		public const string ComputerChecksBatchSource = "XPM_Cchecks";
+	}
+}

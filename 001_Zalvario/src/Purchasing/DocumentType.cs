@@ -1,0 +1,13 @@
+namespace Zalvario.Purchasing
+{
+	public enum DocumentType : byte
+	{
+		Invalid = 0,
+		Invoice = 1,
+		FinanceCharge = 2,
+		MiscCharge = 3,
+		Return = 4,
+		CreditMemo = 5,
+		Payment = 6,
+	}
+}

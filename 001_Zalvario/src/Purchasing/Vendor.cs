@@ -1,0 +1,41 @@
+using Zalvario.ExtensionMethods;
+using Zalvario.Gp.Company;
+using Zalvario.Gp.Purchasing;
+using System.Linq;
+using System;
+using System.Data.SqlClient;
+using Zalvario.Common;
+
+namespace Zalvario.Purchasing
+{
+	/// <summary>
+	/// Purchasing Vendor
+	/// </summary>
+	public class Vendor
+	{
+		/// <summary>
+		/// Gets the Vendor default payment Remit-To Address
+		/// </summary>
+		public string GetDefaultPaymentRemitToAddressId(string connectionString, string vendorId)
+		{
+			var connection = ConnectionFactory.GetConnection(connectionString);
+
+			return GetDefaultPaymentRemitToAddressId(connection, vendorId);
+		}
+
+		/// <summary>
+		/// Gets the Vendor default payment Remit-To Address
+		/// </summary>
+		public static string GetDefaultPaymentRemitToAddressId(SqlConnection connection, string vendorId)
+		{
+			using (var companyContext = new CompanyModel(connection))
+			{
+				var remitToAddressId = companyContext.Vendors.Where(v => v.VendorId == vendorId).FirstOrDefault();
+
+				return !remitToAddressId?.VendorAddressCodeRemitTo.IsNullOrWhiteSpace() ?? false
+					? remitToAddressId?.VendorAddressCodeRemitTo.TrimEnd() ?? string.Empty
+					: remitToAddressId?.VendorAddressCodePrimary.TrimEnd();
+			}
+		}
+	}
+}
