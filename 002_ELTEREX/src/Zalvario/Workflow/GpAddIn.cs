@@ -174,7 +174,7 @@ namespace Zalvario.Workflow
 
 			System.Threading.Tasks.Task.Run(() =>
 			{
-				var results = Deployment.SQLAccess.ExecuteSQL(dbCompany.dbConnection(), commands);
+				Deployment.SQLAccess.ExecuteSQL(dbCompany.dbConnection(), commands);
 			});
 
 			MekormaProductsManager.Procedures.MeLog.Invoke("Addin Call", ADDIN_NAME, IN_Activity, null);

@@ -1,7 +1,5 @@
 using System.ComponentModel.Composition;
 using Microsoft.Dexterity.Bridge;
-using Microsoft.Dynamics.GP.Extensibility.BusinessProcesses;
-using ELTEREX.Resources;
 using System.Data.SqlClient;
 
 namespace Zalvario.Workflow

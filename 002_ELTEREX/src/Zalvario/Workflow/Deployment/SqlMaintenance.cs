@@ -4,11 +4,12 @@ using System;
 using System.Linq;
 using Connector;
 using ELTEREX.Deployment;
+using ELTEREX.Deployment.ME_HTML;
 using static Zalvario.Workflow.Deployment.Utilities;
 
 public static class SqlMaintenance
 {
-	internal static SQLActions SqlActions => ELTEREX.Deployment.Configuration.SQLCreateOnly ? SQLActions.Create : SQLActions.Force;
+	internal static SQLActions SqlActions => ELTEREX.Deployment.Configuration.SQLCreateOnly ? SQLActions.CREATE : SQLActions.DROP | SQLActions.CREATE;
 
 	#region Class SQLMaintenance
 

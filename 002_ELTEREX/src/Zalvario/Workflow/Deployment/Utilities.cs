@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Microsoft.Dexterity.Applications;
 using System.Data.SqlClient;
-using Microsoft.Dexterity.Applications.Dynamics;
+using static Microsoft.Dexterity.Applications.Dynamics;
 
 namespace Zalvario.Workflow.Deployment
 {

@@ -1,0 +1,10 @@
+namespace ELTEREX.Deployment
+{
+    /// <summary> An object of the system database (DYNAMICS). </summary>
+    abstract class ME_SQL_System_Dataobject : ME_SQL_Dataobject
+    {
+        protected ME_SQL_System_Dataobject(ME_SQL_Base_Information BaseInformation) : base(BaseInformation)
+        {
+        }
+    }
+}
