@@ -2,7 +2,7 @@ using Zalvario.Gp.Company;
 
 namespace Zalvario.Purchasing
 {
-	public enum DocumentState : byte
+	public enum DocumentState : short
 	{
 		Invalid = 0,
 		Work = 1,

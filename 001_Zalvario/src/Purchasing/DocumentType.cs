@@ -1,6 +1,6 @@
 namespace Zalvario.Purchasing
 {
-	public enum DocumentType : byte
+	public enum DocumentType : short
 	{
 		Invalid = 0,
 		Invoice = 1,

@@ -1074,7 +1074,7 @@ namespace Zalvario.Purchasing
         /// <param name="batchNumber">Batch Number</param>
         public static List<PmDocumentApply> GetForDocument(SqlConnection connection, DocumentType documentType, string voucherNumber, string batchNumber = null)
         {
-            var pmDocument = PmDocument.Get(connection, documentType, voucherNumber, batchNumber);
+            var pmDocument = PmDocument.Get(connection, documentType, voucherNumber, batchNumber, false, false, false);
             return GetForDocument(connection, pmDocument);
         }
 

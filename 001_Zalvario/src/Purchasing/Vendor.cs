@@ -5,6 +5,7 @@ using System.Linq;
 using System;
 using System.Data.SqlClient;
 using Zalvario.Common;
+using Zalvario.Common.Classes;
 
 namespace Zalvario.Purchasing
 {

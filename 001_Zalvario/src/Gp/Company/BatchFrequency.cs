@@ -1,6 +1,6 @@
 namespace Zalvario.Gp.Company
 {
-	public enum BatchFrequency : byte
+	public enum BatchFrequency : short
 	{
 		SingleUse = 1,
 		Weekly = 2,

@@ -1,6 +1,6 @@
 namespace Zalvario.Gp.Company
 {
-	public enum CheckFormat : byte
+	public enum CheckFormat : short
 	{
 		NoStub = 1,
 		StubOnTop = 2,

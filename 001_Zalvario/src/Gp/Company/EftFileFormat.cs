@@ -1,6 +1,6 @@
 namespace Zalvario.Gp.Company
 {
-	public enum EftFileFormat : byte
+	public enum EftFileFormat : short
 	{
 		Domestic = 1,
 		Foreign = 2

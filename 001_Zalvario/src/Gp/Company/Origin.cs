@@ -1,6 +1,6 @@
 namespace Zalvario.Gp.Company
 {
-	public enum Origin : byte
+	public enum Origin : short
 	{
 		TransactionEntry = 1,
 		ComputerCheckEntry = 2,

@@ -1,6 +1,6 @@
 namespace Zalvario.Gp.Company
 {
-	public enum Series : byte
+	public enum Series : short
 	{
 		All = 1,
 		Financial = 2,

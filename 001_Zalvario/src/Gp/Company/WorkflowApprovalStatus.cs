@@ -1,6 +1,6 @@
 namespace Zalvario.Gp.Company
 {
-	public enum WorkflowApprovalStatus : byte
+	public enum WorkflowApprovalStatus : short
 	{
 		NotSubmitted = 1,
 		Submitted = 2,

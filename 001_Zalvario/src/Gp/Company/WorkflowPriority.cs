@@ -1,6 +1,6 @@
 namespace Zalvario.Gp.Company
 {
-	public enum WorkflowPriority : byte
+	public enum WorkflowPriority : short
 	{
 		Low = 1,
 		Normal = 2,

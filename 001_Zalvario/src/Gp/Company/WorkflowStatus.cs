@@ -1,6 +1,6 @@
 namespace Zalvario.Gp.Company
 {
-	public enum WorkflowStatus : byte
+	public enum WorkflowStatus : short
 	{
 		NotSubmitted = 1,
 		Submitted_Depricated = 2,

@@ -1,6 +1,6 @@
 namespace Zalvario.Gp.Purchasing
 {
-    using System;
+    using global::System;
     using Zalvario.Classes.HelperClasses;
     using PM = Zalvario.Purchasing;
     using Company;
@@ -184,14 +184,14 @@ namespace Zalvario.Gp.Purchasing
             this.DocumentType = PM.DocumentType.Payment;
         }
 
-        public static explicit operator PmDocumentWork(PmTransactionWork transactionWork)
+        public static implicit operator PmDocumentWork(PmTransactionWork transactionWork)
         {
             return new PmDocumentWork(transactionWork);
         }
 
-        public static explicit operator PmDocumentWork(PmPaymentWork paymentWork)
+        public static implicit operator PmDocumentWork(PmPaymentWork paymentWork)
         {
-            return new PmDocumentWork(paymentWork);
+            return paymentWork == null ? null : new PmDocumentWork(paymentWork);
         }
 
         public static explicit operator PmTransactionWork(PmDocumentWork documentWork)

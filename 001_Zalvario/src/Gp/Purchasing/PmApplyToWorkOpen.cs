@@ -5,7 +5,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Zalvario.Gp.Purchasing
 {
-    [System.ComponentModel.DataAnnotations.Schema.Table("PM10200")]
+    [global::System.ComponentModel.DataAnnotations.Schema.Table("PM10200")]
     internal class PmApplyToWorkOpen
     {
         #region Properties

@@ -1,8 +1,8 @@
 namespace Zalvario.Gp.Purchasing
 {
-    using System.ComponentModel.DataAnnotations;
-    using System.ComponentModel.DataAnnotations.Schema;
-    using System;
+    using global::System.ComponentModel.DataAnnotations;
+    using global::System.ComponentModel.DataAnnotations.Schema;
+    using global::System;
 
 
     [Table("PM00400")]

@@ -4,8 +4,8 @@ using Zalvario.Purchasing;
 
 namespace Zalvario.Gp.Purchasing
 {
-    using System.ComponentModel.DataAnnotations;
-    using System.ComponentModel.DataAnnotations.Schema;
+    using global::System.ComponentModel.DataAnnotations;
+    using global::System.ComponentModel.DataAnnotations.Schema;
 
     [Table("PM10000")]
     internal class PmTransactionWork

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using Zalvario.Purchasing;
 using Zalvario.Common;
 using Zalvario.Gp;
