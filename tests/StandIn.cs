@@ -30,7 +30,10 @@ namespace Tests
 			process.OutputDataReceived += (sender, args) => { if (args.Data?.Contains("listening") == true) ready.Set(); };
 			process.BeginOutputReadLine();
 			if (!ready.Wait(TimeSpan.FromSeconds(60)))
-				throw new Exception("The SQL Server stand-in did not start");
+			{
+				Dispose();
+				throw new Exception("The SQL Server stand-in did not start: " + program);
+			}
 		}
 
 		public static string ConnectionString(string database, string server = null) =>

@@ -39,10 +39,12 @@ namespace Tests
 			Dynamics.Forms.WfEngine.Procedures.Approved.RaiseAfterOriginal(EventArgs.Empty);
 			MekormaProductsManager.Forms.MepAbout.About.Open();
 
-			Assert.Equal(approvedBefore + 1, MeLogCalls("Approved"));
-			for (var tries = 0; tries < 300 && SynchronizeCalls() < before + 2; tries++)
+			// each Initialize hooks once more: one call per handler
+			var handlers = Dynamics.Forms.WfEngine.Procedures.Approved.HandlerCount;
+			Assert.Equal(approvedBefore + handlers, MeLogCalls("Approved"));
+			for (var tries = 0; tries < 300 && SynchronizeCalls() < before + 2 * handlers; tries++)
 				Thread.Sleep(100);
-			Assert.Equal(before + 2, SynchronizeCalls());
+			Assert.Equal(before + 2 * handlers, SynchronizeCalls());
 		}
 
 		[Fact]

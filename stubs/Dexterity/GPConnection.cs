@@ -1,5 +1,6 @@
 // Stand-in for GPConnNet's GPConnection (the GP login helper): not Microsoft's assembly.
 // Connect puts the server, user and password on the connection and opens it; it checks no application key.
+// When the connection fails to open, its password is wiped, as GP's does.
 namespace Microsoft.Dexterity
 {
 	using System;
@@ -29,6 +30,8 @@ namespace Microsoft.Dexterity
 			}
 			catch (Exception)
 			{
+				// a failed login leaves the connection without its password
+				connection.ConnectionString = new SqlConnectionStringBuilder(builder.ConnectionString) { Password = string.Empty }.ConnectionString;
 				ReturnCode = 0;
 			}
 		}

@@ -45,7 +45,7 @@ namespace Zalvario.Purchasing
         /// <summary>
         /// Get the current document state of the transaction
         /// </summary>
-        public DocumentState DocumentState { get; set; }
+        public DocumentState DocumentState { get; set; } = DocumentState.All;
 
         /// <summary>
         /// Get the distribution of the document if it is in the work state

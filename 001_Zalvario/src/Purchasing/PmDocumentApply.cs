@@ -46,7 +46,7 @@ namespace Zalvario.Purchasing
         /// <summary>
         /// Represents the state of the parent payment document
         /// </summary>
-        public DocumentState DocumentState { get; private set; }
+        public DocumentState DocumentState { get; private set; } = DocumentState.All;
 
         /// <summary>
         /// Represents a row in the PmPaymentApplyWork table
