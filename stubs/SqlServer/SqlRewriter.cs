@@ -433,11 +433,27 @@ static class SqlRewriter
             close = asAt + 2;
             if (type == null) continue;
             result.CastTypes[Join(t.GetRange(i, close - i + 1))] = typeText;
-            int a = close + 1;
+            int a = EnclosingCaseEnd(t, close) + 1; // CASE WHEN … THEN CAST(1 AS bit) ELSE … END AS [C1]: the CASE's alias
             if (a < t.Count && t[a].Is("AS")) a++;
             if (a < t.Count && (t[a].Kind == TokenKind.Quoted || (t[a].Kind == TokenKind.Word && !IsClauseWord(t[a]))))
-                result.CastTypes[t[a].Name] = typeText;
+                result.CastTypes.TryAdd(t[a].Name, typeText);
         }
+    }
+
+    /// <summary>The END of the CASE that encloses the expression ending at <paramref name="at"/>, else <paramref name="at"/>.</summary>
+    static int EnclosingCaseEnd(List<Token> t, int at)
+    {
+        int depth = 0, cases = 0;
+        for (int k = at + 1; k < t.Count; k++)
+        {
+            if (t[k].IsOp("(")) depth++;
+            else if (t[k].IsOp(")")) { if (depth-- == 0) break; }
+            else if (depth > 0) continue;
+            else if (t[k].Is("CASE")) cases++;
+            else if (t[k].Is("END")) { if (cases-- == 0) return k; }
+            else if (cases == 0 && (t[k].IsOp(",") || t[k].Is("FROM") || t[k].Is("AS"))) break;
+        }
+        return at;
     }
 
     static bool IsClauseWord(Token t) => t.Text.ToUpperInvariant() is "FROM" or "WHERE" or "AND" or "OR" or "ORDER" or "GROUP"
