@@ -82,8 +82,9 @@ static class Program
         Databases.Ensure(Databases.StandIn);
 
         using var stop = new CancellationTokenSource();
-        Console.CancelKeyPress += (_, e) => { e.Cancel = true; stop.Cancel(); };
-        using var sigterm = PosixSignalRegistration.Create(PosixSignal.SIGTERM, c => { c.Cancel = true; stop.Cancel(); });
+        void Stop(PosixSignalContext context) { context.Cancel = true; stop.Cancel(); }
+        using var sigint = PosixSignalRegistration.Create(PosixSignal.SIGINT, Stop);   // Ctrl+C
+        using var sigterm = PosixSignalRegistration.Create(PosixSignal.SIGTERM, Stop);
 
         var listener = new TcpListener(IPAddress.Loopback, portNumber);
         listener.Start();

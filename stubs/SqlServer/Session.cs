@@ -732,7 +732,7 @@ sealed class Session : SqlRewriter.IContext, IDisposable
     }
 
     /// <summary>The sys.* catalogue views, from sqlite_master and the kept modules of this database.</summary>
-    string SqlRewriter.IContext.CatalogView(string name)
+    string? SqlRewriter.IContext.CatalogView(string name)
     {
         const string tables = "SELECT name COLLATE SQLSERVER AS name, SYS_OID(name) AS object_id, 'U' AS type, 'USER_TABLE' AS type_desc, 1 AS schema_id "
                               + "FROM main.sqlite_master WHERE type = 'table' AND name NOT LIKE 'sqlite%'";
@@ -754,7 +754,7 @@ sealed class Session : SqlRewriter.IContext, IDisposable
                 "SELECT p.name COLLATE SQLSERVER AS name, SYS_OID(m.name) AS object_id, p.cid + 1 AS column_id "
                 + "FROM main.sqlite_master m JOIN pragma_table_info(m.name) p WHERE m.type = 'table' AND m.name NOT LIKE 'sqlite%'",
             "schemas" => "SELECT 'dbo' AS name, 1 AS schema_id",
-            _ => null!
+            _ => null
         };
     }
 

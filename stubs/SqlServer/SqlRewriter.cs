@@ -198,18 +198,33 @@ static class SqlRewriter
     static bool StartsNewStatement(List<Token> cur, Token t)
     {
         var first = cur[0];
+        var prev = cur[^1];
+        var last = LastStatementWord(cur);
         if (first.Is("MERGE")) return false;                            // WHEN … THEN UPDATE/INSERT/DELETE
         if (first.Is("IF") && IfBodyStart(cur) < 0) return false;        // the IF's body follows
         if (first.Is("IF") && t.Is("ELSE")) return false;                // … and its ELSE
-        if (cur[^1].Is("ELSE")) return false;                            // the ELSE's statement
-        if (t.Is("SET") && first.Is("UPDATE")) return false;             // UPDATE t \n SET …
+        if (prev.Is("ELSE")) return false;                               // the ELSE's statement
+        if (t.Is("SET") && last != null && last.Is("UPDATE")) return false; // UPDATE t \n SET …
         if (t.Is("SELECT"))
         {
-            var prev = cur[^1];
-            if (prev.Is("UNION") || prev.Is("ALL") || prev.Is("EXCEPT") || prev.Is("INTERSECT")) return false;
-            if (first.Is("INSERT") || first.Is("WITH") || first.Is("DECLARE") && cur.Any(x => x.Is("CURSOR"))) return false;
+            if (prev.Is("UNION") || prev.Is("ALL") || prev.Is("EXCEPT") || prev.Is("INTERSECT") || prev.Is("FOR")) return false;
+            if (first.Is("WITH") ? last == null : last != null && last.Is("INSERT")) return false; // WITH …(…) \n SELECT, INSERT INTO t (…) \n SELECT
         }
         return true;
+    }
+
+    /// <summary>The last statement keyword outside parentheses.</summary>
+    static Token? LastStatementWord(List<Token> cur)
+    {
+        int depth = 0;
+        Token? last = null;
+        foreach (var x in cur)
+        {
+            if (x.IsOp("(")) depth++;
+            else if (x.IsOp(")")) depth--;
+            else if (depth == 0 && x.Kind == TokenKind.Word && StatementStarts.Contains(x.Text)) last = x;
+        }
+        return last;
     }
 
     static bool IsBeginTransaction(List<Token> tokens, int i) =>
@@ -260,7 +275,8 @@ static class SqlRewriter
         string Database { get; }
         /// <summary>Makes another database reachable and returns the SQLite schema name to use for it.</summary>
         string Attach(string database);
-        string CatalogView(string name);
+        /// <summary>The SQL of sys.&lt;name&gt;, or null when it is not emulated.</summary>
+        string? CatalogView(string name);
     }
 
     /// <summary>The SQLite SQL of a T-SQL statement (or expression), plus the types that CASTs give to
@@ -292,7 +308,7 @@ static class SqlRewriter
                 int close = Matching(t, i + 1);
                 var name = t[i + 2].StringValue.Split('.').Last().Trim('[', ']');
                 t.RemoveRange(i, close - i + 1);
-                t.Insert(i, Raw($"(SELECT object_id FROM ({ctx.CatalogView("objects")}) WHERE name = {Quote(name)})"));
+                t.Insert(i, Raw($"(SELECT object_id FROM ({ctx.CatalogView("objects")!}) WHERE name = {Quote(name)})"));
             }
             // ODBC escapes: {escape '\'} -> ESCAPE '\', {fn f(x)} -> f(x)
             else if (t[i].IsOp("{") && i + 1 < t.Count && (t[i + 1].Is("escape") || t[i + 1].Is("fn")))
