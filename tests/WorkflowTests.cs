@@ -32,6 +32,8 @@ namespace Tests
 			Dynamics.Globals.CompanyId.Value = 1;
 			MekormaProductsManager.Loaded = true;
 			new GpAddIn().Initialize();
+			// the add-in's ConnectionFactory sets itself up on first use without a lock: not from several threads at once
+			Zalvario.Workflow.Deployment.ConnectionFactory.GetConnection(StandIn.ConnectionString("TWO")).Dispose();
 			var before = SynchronizeCalls();
 			var approvedBefore = MeLogCalls("Approved");
 
