@@ -18,8 +18,7 @@
 //   SQL_Latin1_General_CP1_CI_AS-like comparison (case and trailing blanks ignored), exact decimal arithmetic
 //   (SQLite computes with doubles).
 //
-// Start: dotnet run --project stubs/SqlServer -- --port 14330 --data /some/folder [--seed folder]
-// (or positionally: <port> <data folder>; or SQLSERVER_STANDIN_PORT / SQLSERVER_STANDIN_DATA).
+// Start: dotnet run --project stubs/SqlServer -- --port 14330 --data /some/folder
 // SQLSERVER_STANDIN_TRACE=1 writes every batch received to stderr.
 using System.Net;
 using System.Net.Sockets;
@@ -54,30 +53,20 @@ static class Program
 {
     static int Main(string[] args)
     {
-        string? port = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_PORT");
-        string? data = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_DATA");
-        string seed = Path.Combine(AppContext.BaseDirectory, "seed");
-        var positional = new List<string>();
-        for (int i = 0; i < args.Length; i++)
+        string? port = null, data = null;
+        for (int i = 0; i + 1 < args.Length; i += 2)
         {
-            switch (args[i])
-            {
-                case "--port" when i + 1 < args.Length: port = args[++i]; break;
-                case "--data" when i + 1 < args.Length: data = args[++i]; break;
-                case "--seed" when i + 1 < args.Length: seed = args[++i]; break;
-                default: positional.Add(args[i]); break;
-            }
+            if (args[i] == "--port") port = args[i + 1];
+            if (args[i] == "--data") data = args[i + 1];
         }
-        if (positional.Count > 0) port = positional[0];
-        if (positional.Count > 1) data = positional[1];
         if (!int.TryParse(port, out int portNumber) || string.IsNullOrEmpty(data))
         {
-            Console.Error.WriteLine("usage: SqlServer --port <port> --data <folder> [--seed <folder>]");
+            Console.Error.WriteLine("usage: SqlServer --port <port> --data <folder>");
             return 2;
         }
 
         Databases.DataDir = Path.GetFullPath(data);
-        Databases.SeedDir = Path.GetFullPath(seed);
+        Databases.SeedDir = Path.Combine(AppContext.BaseDirectory, "seed");
         Directory.CreateDirectory(Databases.DataDir);
         Databases.Ensure(Databases.StandIn);
 

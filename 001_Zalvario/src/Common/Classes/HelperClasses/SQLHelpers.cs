@@ -23,20 +23,12 @@ namespace Zalvario.Common.Classes.HelperClasses
 				return SqlDbType.SmallInt;
 			if (type == typeof(int))
 				return SqlDbType.Int;
-			if (type == typeof(long))
-				return SqlDbType.BigInt;
 			if (type == typeof(decimal))
 				return SqlDbType.Decimal;
-			if (type == typeof(double))
-				return SqlDbType.Float;
-			if (type == typeof(float))
-				return SqlDbType.Real;
 			if (type == typeof(DateTime))
 				return SqlDbType.DateTime;
 			if (type == typeof(byte[]))
 				return SqlDbType.Binary;
-			if (type == typeof(Guid))
-				return SqlDbType.UniqueIdentifier;
 
 			return SqlDbType.Variant;
 		}
