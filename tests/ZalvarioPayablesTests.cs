@@ -49,6 +49,7 @@ namespace Tests
 				Assert.Equal(DocumentState.Open, PmDocument.Get(connection, DocumentType.Invoice, Open).DocumentState);
 				Assert.Equal(DocumentState.Work, PmDocument.Get(connection, DocumentType.Payment, WorkPayment).DocumentState);
 				Assert.Equal(DocumentState.Work, PmDocument.Get(connection, DocumentType.Invoice, WorkTransaction, "ZTRXS", false, false, false, "PM_Trxent").DocumentState);
+				Assert.Equal(DocumentState.Work, PmDocument.Get(connection, DocumentType.Invoice, WorkTransaction).DocumentState);
 				Assert.Equal(DocumentState.History, PmDocument.Get(connection, DocumentType.Invoice, History).DocumentState);
 				Assert.Null(PmDocument.Get(connection, DocumentType.Invoice, "ZNONE"));
 
@@ -59,6 +60,7 @@ namespace Tests
 
 				Assert.Equal(new[] { WorkPayment, Open, History }, PmDocument.GetByBatch(connection, "XPM_Cchecks", "ZDOCS").Select(d => d.VoucherNumber.TrimEnd()));
 				Assert.Equal(new[] { Open }, PmDocument.GetByBatch(connection, "XPM_Cchecks", "ZDOCS", DocumentState.Open).Select(d => d.VoucherNumber.TrimEnd()));
+				Assert.Equal(new[] { WorkTransaction }, PmDocument.GetByBatch(connection, "PM_Trxent", "ZTRXS", DocumentState.Work).Select(d => d.VoucherNumber.TrimEnd()));
 
 				Assert.False(PmDocument.GetMultiCurrencyInfo(connection, PmDocument.Get(connection, DocumentType.Invoice, Open)));
 				var canadian = PmDocument.Get(connection, DocumentType.Invoice, "00000000000000007");
@@ -79,8 +81,13 @@ namespace Tests
 				Assert.All(history, d => Assert.Equal(DocumentState.History, d.DocumentState));
 				Assert.Equal(1000m, history.Sum(d => d.DebitAmount));
 
-				Assert.Equal(DocumentState.Work, PmDistribution.Get(connection, Open, ControlType.VoucherTypes, "", 0, 16384).DocumentState);
-				Assert.Equal(DocumentState.Open, PmDistribution.Get(connection, "ZOPENOPEN", ControlType.VoucherTypes, "", 0, 32768, "PM_Trxent", DocumentType.Invalid, DocumentType.Invoice).DocumentState);
+				// found alone, without its document: what only the document tells is unknown
+				var work = PmDistribution.Get(connection, Open, ControlType.VoucherTypes, "", 0, 16384);
+				Assert.Equal(DocumentState.Work, work.DocumentState);
+				Assert.Null(work.DocumentType);
+				var openOpen = PmDistribution.Get(connection, "ZOPENOPEN", ControlType.VoucherTypes, "", 0, 32768, "PM_Trxent", DocumentType.Invalid, DocumentType.Invoice);
+				Assert.Equal(DocumentState.Open, openOpen.DocumentState);
+				Assert.Null(openOpen.ControlType);
 				Assert.Equal(DocumentState.History, PmDistribution.Get(connection, History, ControlType.VoucherTypes, "", 0, 16384).DocumentState);
 				Assert.Null(PmDistribution.Get(connection, "ZNONE", ControlType.VoucherTypes, "", 0, 16384));
 
@@ -96,12 +103,18 @@ namespace Tests
 				var payment = PmDocument.Get(connection, DocumentType.Payment, WorkPayment, null, true, false, true);
 				Assert.Equal(Open, payment.AppliedTo.Single().ApplyToVoucherNumber.TrimEnd());
 				Assert.Equal(Open, payment.PaymentAppliedTo.Single().ApplyToVoucherNumber.TrimEnd());
+				Assert.True(payment.AppliedTo.Single().SelectedToPrint);
 				Assert.Equal("ZOPENPAY", PmDocumentApply.GetForDocument(connection, DocumentType.Invoice, Open).Single().VoucherNumber.TrimEnd());
 				Assert.Equal("ZHISTPAY", PmDocumentApply.GetForDocument(connection, DocumentType.Invoice, History).Single().VoucherNumber.TrimEnd());
 				Assert.Equal(2000m, PmWorkPaymentApply.Get(connection, WorkPayment, "ACETRAVE0001", Open, DocumentType.Invoice, WorkPayment, DocumentType.Payment).AmountPaid);
+				Assert.Null(PmWorkPaymentApply.Get(connection, WorkPayment, "ACETRAVE0001", Open, DocumentType.Invoice, "ZNONE", DocumentType.Payment));
 
-				Assert.Equal(DocumentState.Work, PmDocumentApply.Get(connection, Open, DocumentType.Invoice, WorkPayment, DocumentType.Payment).DocumentState);
-				Assert.True(PmDocumentApply.Get(connection, Open, DocumentType.Invoice, Open, DocumentType.Invoice).SelectedToPrint);
+				var work = PmDocumentApply.Get(connection, Open, DocumentType.Invoice, WorkPayment, DocumentType.Payment);
+				Assert.Equal(DocumentState.Work, work.DocumentState);
+				Assert.True(work.SelectedToPrint);
+				Assert.Equal("XPM_Cchecks", work.BatchSource.TrimEnd());
+				// a payment apply row with no work apply row is no apply in work
+				Assert.Null(PmDocumentApply.Get(connection, Open, DocumentType.Invoice, Open, DocumentType.Invoice));
 				Assert.Equal(DocumentState.Open, PmDocumentApply.Get(connection, Open, DocumentType.Invoice, "ZOPENPAY", DocumentType.Payment).DocumentState);
 				Assert.Equal(DocumentState.History, PmDocumentApply.Get(connection, History, DocumentType.Invoice, "ZHISTPAY", DocumentType.Payment).DocumentState);
 				Assert.Null(PmDocumentApply.Get(connection, "ZNONE", DocumentType.Invoice, "ZNONE", DocumentType.Payment));
@@ -110,19 +123,23 @@ namespace Tests
 			}
 		}
 
-		/// <summary> A vendor as a caller fills one: GP's columns are NOT NULL, so blank strings and GP's empty date. </summary>
-		private static PmVendorMstr NewVendor(string vendorId, string remitTo)
+		/// <summary> A row as a caller fills one: GP's columns are NOT NULL, so blank strings, GP's empty date and empty flags. </summary>
+		private static T Filled<T>(T item)
 		{
-			var vendor = new PmVendorMstr { VendorId = vendorId, VendorAddressCodePrimary = "PRIMARY", VendorAddressCodeRemitTo = remitTo };
-			foreach (var property in typeof(PmVendorMstr).GetProperties().Where(p => p.CanWrite))
+			foreach (var property in typeof(T).GetProperties().Where(p => p.CanWrite))
 			{
-				if (property.PropertyType == typeof(string) && property.GetValue(vendor) == null)
-					property.SetValue(vendor, "");
+				if (property.PropertyType == typeof(string) && property.GetValue(item) == null)
+					property.SetValue(item, "");
 				if (property.PropertyType == typeof(DateTime))
-					property.SetValue(vendor, new DateTime(1900, 1, 1));
+					property.SetValue(item, new DateTime(1900, 1, 1));
+				if (property.PropertyType == typeof(byte[]))
+					property.SetValue(item, new byte[4]);
 			}
-			return vendor;
+			return item;
 		}
+
+		private static PmVendorMstr NewVendor(string vendorId, string remitTo) =>
+			Filled(new PmVendorMstr { VendorId = vendorId, VendorAddressCodePrimary = "PRIMARY", VendorAddressCodeRemitTo = remitTo });
 
 		[Fact]
 		public void MergeUpdatesAVendorOrInsertsIt()
@@ -141,7 +158,21 @@ namespace Tests
 				Assert.Equal("THIRD", Vendor.GetDefaultPaymentRemitToAddressId(connection, "ZMERGE"));
 				Assert.Equal("PRIMARY", Vendor.GetDefaultPaymentRemitToAddressId(connection, "ZMERGE2"));
 			}
-			Assert.Single(StandIn.Query("TWO", "SELECT VENDORID FROM PM00200 WHERE VENDORID = 'ZMERGE'"));
+			Assert.Equal(vendor.DexRowID, (int)StandIn.Query("TWO", "SELECT DEX_ROW_ID FROM PM00200 WHERE VENDORID = 'ZMERGE'").Single()[0]);
+		}
+
+		[Fact]
+		public void MergeFindsARowByItsIdentityKey()
+		{
+			var apply = Filled(new PmApplyToOpenOpen { VoucherNumber = "ZMERGEPAY", DocumentType = DocumentType.Payment, ApplyToVoucherNumber = "ZMERGEINV", ApplyToDocumentType = DocumentType.Invoice, AppliedAmount = 10m });
+			using (var connection = Two())
+			{
+				apply.MergeItem(connection);
+				Assert.NotEqual(0, apply.DexRowID);
+				apply.AppliedAmount = 20m;
+				apply.MergeItem(connection);
+			}
+			Assert.Equal(20m, (decimal)StandIn.Query("TWO", "SELECT APPLDAMT FROM PM20100 WHERE VCHRNMBR = 'ZMERGEPAY'").Single()[0]);
 		}
 	}
 }

@@ -148,6 +148,10 @@ namespace Tests
 				Assert.Equal("DYNAMICS", configuration.SystemDatabaseName.TrimEnd());
 				Assert.Equal("DYNAMICS", Configuration.GetDatabaseNameFromCompany(connection).TrimEnd());
 			}
+			// each read gives its system database connection back: with a pool of one, the second read gets it
+			using (var connection = new SqlConnection(StandIn.ConnectionString("TWO") + ";Max Pool Size=1;Connect Timeout=5"))
+				for (var read = 0; read < 2; read++)
+					Assert.Equal("EUR", CurrencySetup.Get(connection, "Z-EURO").IsoCurrencyCode);
 		}
 
 		[Fact]

@@ -124,7 +124,7 @@ namespace Zalvario.Purchasing
         /// Controls which entry mode the transaction is being processed in, single account mode or multiple account mode.
         /// </summary>
         public ControlType? ControlType => (DocumentState == DocumentState.Work) ? WorkOpenDistribution.ControlType :
-            ((DocumentState == DocumentState.Open) ? Document.ControlType :
+            ((DocumentState == DocumentState.Open) ? Document?.ControlType :
             HistoryDistribution.ControlType);
 
         /// <summary>
@@ -198,7 +198,7 @@ namespace Zalvario.Purchasing
         /// <summary>
         /// Identifier as defined by GP's enum DocType that defines the document this distribution is linked to.
         /// </summary>
-        public DocumentType? DocumentType => (DocumentState == DocumentState.Work) ? Document.DocumentType : ((DocumentState == DocumentState.Open) ?
+        public DocumentType? DocumentType => (DocumentState == DocumentState.Work) ? Document?.DocumentType : ((DocumentState == DocumentState.Open) ?
             OpenOpenDistribution.DocumentType : HistoryDistribution.DocumentType);
 
         /// <summary>

@@ -65,7 +65,7 @@ namespace Zalvario.Purchasing
                     }
                     else
                     {
-                        var workTrxDocument = company.PmTransactionWorkDocuments.Where(pm => pm.BatchNumber == batchNumber && pm.BatchSource == batchSource && pm.VoucherNumberWork == voucherNumber).FirstOrDefault();
+                        var workTrxDocument = company.PmTransactionWorkDocuments.Where(pm => (batchNumber == null || pm.BatchNumber == batchNumber && pm.BatchSource == batchSource) && pm.VoucherNumberWork == voucherNumber).FirstOrDefault();
                         if (workTrxDocument != null)
                         {
                             retValue = new PmDocument { WorkDocument = workTrxDocument };
@@ -119,6 +119,9 @@ namespace Zalvario.Purchasing
                     {
                         retValue.AddRange(workPayments.Select(d => new PmDocument(d)));
                     }
+
+                    var workTransactions = company.PmTransactionWorkDocuments.Where(pm => pm.BatchSource == batchSource && pm.BatchNumber == batchNumber).ToList();
+                    retValue.AddRange(workTransactions.Select(d => new PmDocument(d)));
                 }
 
                 if (documentState == DocumentState.All || documentState == DocumentState.Open)

@@ -844,7 +844,7 @@ namespace Zalvario.Purchasing
         {
             get
             {
-                return DocumentState == DocumentState.Work ? PaymentApplyWork.SelectedToPrint : true;
+                return DocumentState == DocumentState.Work ? PaymentApplyWork?.SelectedToPrint == true : true;
             }
         }
 
@@ -1047,14 +1047,14 @@ namespace Zalvario.Purchasing
         public static PmDocumentApply Get(SqlConnection connection, string applyToVoucherNumber, DocumentType applyToDocumentType,
             string voucherNumber, DocumentType documentType)
         {
-            var apply = new PmDocumentApply();
+            var apply = new PmDocumentApply(PmDocument.Get(connection, documentType, voucherNumber));
             using (var ctx = new CompanyModel(connection))
             {
                 apply.WorkOpenApply = ctx.PmAppliesWorkOpen.Where(pm => pm.DocumentType == documentType && pm.VoucherNumber == voucherNumber &&
                     pm.ApplyToVoucherNumber == applyToVoucherNumber && pm.ApplyToDocumentType == applyToDocumentType).FirstOrDefault();
-                if (apply.DocumentState != DocumentState.Work)
+                if (apply.DocumentState == DocumentState.Work)
                     apply.PaymentApplyWork = ctx.PmPaymentAppliesWork.Where(ap => ap.ApplyToVoucherNumber == applyToVoucherNumber && ap.ApplyToDocumentType == applyToDocumentType &&
-                        ap.VoucherNumber == voucherNumber && ap.DocumentType == documentType).FirstOrDefault();
+                        ap.ApplyFromVoucherNumber == voucherNumber && ap.ApplyFromDocumentType == documentType).FirstOrDefault();
                 if (apply.DocumentState != DocumentState.Work)
                     apply.OpenOpenApply = ctx.PmAppliesOpenOpen.Where(pm => pm.DocumentType == documentType && pm.VoucherNumber == voucherNumber &&
                         pm.ApplyToVoucherNumber == applyToVoucherNumber && pm.ApplyToDocumentType == applyToDocumentType).FirstOrDefault();
@@ -1095,7 +1095,8 @@ namespace Zalvario.Purchasing
                     case DocumentState.Work:
                         return ctx.PmAppliesWorkOpen.Where(d => d.VoucherNumber == pmDocument.VoucherNumber && d.DocumentType == pmDocument.DocumentType ||
                           d.ApplyToVoucherNumber == pmDocument.VoucherNumber && d.ApplyToDocumentType == pmDocument.DocumentType).ToList().
-                          Select(d => new PmDocumentApply(pmDocument) { WorkOpenApply = d }).ToList();
+                          Select(d => new PmDocumentApply(pmDocument) { WorkOpenApply = d, PaymentApplyWork = ctx.PmPaymentAppliesWork.Where(ap => ap.ApplyToVoucherNumber == d.ApplyToVoucherNumber &&
+                            ap.ApplyToDocumentType == d.ApplyToDocumentType && ap.ApplyFromVoucherNumber == d.VoucherNumber && ap.ApplyFromDocumentType == d.DocumentType).FirstOrDefault() }).ToList();
                     case DocumentState.Open:
                         return ctx.PmAppliesOpenOpen.Where(d => d.VoucherNumber == pmDocument.VoucherNumber && d.DocumentType == pmDocument.DocumentType ||
                           d.ApplyToVoucherNumber == pmDocument.VoucherNumber && d.ApplyToDocumentType == pmDocument.DocumentType).ToList().

@@ -82,7 +82,7 @@ namespace Zalvario.Purchasing
 							&& pm.ApplyFromDocumentType == applyFromDocumentType).FirstOrDefault();
 			}
 
-			return pmWorkPaymentApply;
+			return pmWorkPaymentApply.WorkPaymentApply == null ? null : pmWorkPaymentApply;
 		}
 
 		public static List<PmWorkPaymentApply> GetForDocument(SqlConnection connection,

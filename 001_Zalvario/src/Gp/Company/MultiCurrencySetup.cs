@@ -165,7 +165,8 @@ namespace Zalvario.Gp.Company
 
 		public static MultiCurrencySetup Get(string connectionString)
 		{
-			return Get(new SqlConnection(connectionString));
+			using (var connection = new SqlConnection(connectionString))
+				return Get(connection);
 		}
 
 		public static MultiCurrencySetup Get(SqlConnection connection)

@@ -186,7 +186,7 @@ namespace Zalvario.Gp.Purchasing
 
         public static implicit operator PmDocumentWork(PmTransactionWork transactionWork)
         {
-            return new PmDocumentWork(transactionWork);
+            return transactionWork == null ? null : new PmDocumentWork(transactionWork);
         }
 
         public static implicit operator PmDocumentWork(PmPaymentWork paymentWork)

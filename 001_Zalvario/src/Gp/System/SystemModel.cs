@@ -14,8 +14,8 @@ namespace Zalvario.Gp.System
             Database.SetInitializer<SystemModel>(null);
         }
 
-        public SystemModel(SqlConnection connection)
-            : base(connection, false)
+        public SystemModel(SqlConnection connection, bool contextOwnsConnection = false)
+            : base(connection, contextOwnsConnection)
         {
             Database.SetInitializer<SystemModel>(null);
         }
@@ -34,10 +34,18 @@ namespace Zalvario.Gp.System
                     throw new Exception("Cannot find system database from company setup");
 
                 var sysConn = (SqlConnection)((ICloneable)connection).Clone();
-                sysConn.Open();
-                sysConn.ChangeDatabase(systemDb);
-                
-                return new SystemModel(sysConn);
+                try
+                {
+                    sysConn.Open();
+                    sysConn.ChangeDatabase(systemDb);
+                }
+                catch
+                {
+                    sysConn.Dispose();
+                    throw;
+                }
+
+                return new SystemModel(sysConn, true);
             }
         }
     }

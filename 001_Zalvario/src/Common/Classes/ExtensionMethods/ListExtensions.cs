@@ -68,11 +68,11 @@ namespace Zalvario.Common.Classes.ExtensionMethods
 										);SELECT ISNULL(@NewId, SCOPE_IDENTITY());"
 								.FormatWith(
 									tableName,
-									string.Join(",", colomns.Where(c => !c.IsIdentity && c.IsStored).Select(c => "@" + c.StoredName)),
-									string.Join(",", colomns.Where(c => !c.IsIdentity && c.IsStored).Select(c => "[" + c.StoredName + "]")),
+									string.Join(",", colomns.Where(c => !c.IsIdentity && c.IsStored || c.IsKey).Select(c => "@" + c.StoredName)),
+									string.Join(",", colomns.Where(c => !c.IsIdentity && c.IsStored || c.IsKey).Select(c => "[" + c.StoredName + "]")),
 									string.Join(" AND ", colomns.Where(c => c.IsKey).Select(c => "target.[" + c.StoredName + "] = source.[" + c.StoredName + "]")),
-									string.Join(",", colomns.Where(c => !c.IsIdentity && c.IsStored && !c.IsKey).Select(c => "[" + c.StoredName + "] = source.[" + c.StoredName + "]"))
-										+ (identityName == null ? "" : ", @NewId = target." + identityName),
+									string.Join(",", colomns.Where(c => !c.IsIdentity && c.IsStored && !c.IsKey).Select(c => "[" + c.StoredName + "] = source.[" + c.StoredName + "]")
+										.Concat(identityName == null ? new string[0] : new[] { "@NewId = target." + identityName })),
 									string.Join(",", colomns.Where(c => !c.IsIdentity && c.IsStored).Select(c => "[" + c.StoredName + "]")),
 									string.Join(",", colomns.Where(c => !c.IsIdentity && c.IsStored).Select(c => "@" + c.StoredName))
 									);
@@ -80,7 +80,7 @@ namespace Zalvario.Common.Classes.ExtensionMethods
 			return new SqlCommand(query, connection).DoFirst(command =>
 			{
 				command.Parameters.AddRange(
-					colomns.Where(c => !c.IsIdentity && c.IsStored).Select(c => new SqlParameter(c.StoredName, SQLHelpers.GetDbType(c.PropertyType))).ToArray());
+					colomns.Where(c => !c.IsIdentity && c.IsStored || c.IsKey).Select(c => new SqlParameter(c.StoredName, SQLHelpers.GetDbType(c.PropertyType))).ToArray());
 			});
 		}
 
@@ -121,11 +121,12 @@ namespace Zalvario.Common.Classes.ExtensionMethods
 			{
 				colomns.ForEach(c =>
 				{
-					if (!c.IsIdentity && c.IsStored)
+					if (command.Parameters.Contains(c.StoredName))
 						command.Parameters[c.StoredName].Value = c.Property.GetValue(item) ?? DBNull.Value;
 				});
 
-				command.ExecuteNonQuery();
+				var newId = command.ExecuteScalar();
+				colomns.Where(c => c.IsIdentity).ToList().ForEach(c => c.Property.SetValue(item, Convert.ChangeType(newId, c.Property.PropertyType)));
 			}
 			finally
 			{
@@ -173,11 +174,12 @@ namespace Zalvario.Common.Classes.ExtensionMethods
 				{
 					colomns.ForEach(c =>
 					{
-						if (!c.IsIdentity && c.IsStored)
+						if (command.Parameters.Contains(c.StoredName))
 							command.Parameters[c.StoredName].Value = c.Property.GetValue(i) ?? DBNull.Value;
 					});
 
-					command.ExecuteNonQuery();
+					var newId = command.ExecuteScalar();
+					colomns.Where(c => c.IsIdentity).ToList().ForEach(c => c.Property.SetValue(i, Convert.ChangeType(newId, c.Property.PropertyType)));
 				});
 			}
 			finally
