@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel.Composition.Hosting;
 using System.Diagnostics;
 using System.IO;
@@ -6,6 +7,7 @@ using System.Xml.Linq;
 using Xunit;
 using Zalvario.SupportTool;
 using Zalvario.Workflow;
+using Zalvario.Workflow.Deployment;
 
 namespace Tests
 {
@@ -72,6 +74,15 @@ namespace Tests
 			{
 				File.Delete(ELTEREX.Deployment.Configuration.FileName);
 			}
+		}
+
+		[Fact]
+		public void SqlStatementsGiveTheirConnectionBack()
+		{
+			// with a pool of one, the second run gets the connection only when the first gave it back
+			var connectionString = StandIn.ConnectionString("TWO") + ";Max Pool Size=1;Connect Timeout=5";
+			for (var run = 0; run < 2; run++)
+				SQLAccess.ExecuteSQL(connectionString, new List<string> { "SELECT 1" });
 		}
 
 		[Fact]

@@ -36,9 +36,9 @@ namespace Tests
 		[Fact]
 		public void ObjectsRoundTripThroughXml()
 		{
-			var element = new Check { Number = "000123" }.ToXElement<Check>();
+			var element = new Check { Number = "Nº 000123" }.ToXElement<Check>();
 			Assert.Equal("Check", element.Name.LocalName);
-			Assert.Equal("000123", element.FromXElement<Check>().Number);
+			Assert.Equal("Nº 000123", element.FromXElement<Check>().Number);
 		}
 
 		[Fact]

@@ -40,7 +40,7 @@ END";
             base.Name = ME_WF_CoSynchronize.Name;
             base.Version = ME_WF_CoSynchronize.Version;
             base.SQLType = ME_WF_CoSynchronize.SQLType;
-            base.Body = ME_WF_CoSynchronize.Body;
+            base.Body = ME_WF_CoSynchronize.Body.Replace("DYNAMICS..", "[" + BaseInformation.SystemDb + "]..");
         }
     }
 }

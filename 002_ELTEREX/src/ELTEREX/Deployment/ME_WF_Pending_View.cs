@@ -44,7 +44,7 @@ SELECT DB_Name() INTERID
             base.Name = ME_WF_Pending_View.Name;
             base.Version = ME_WF_Pending_View.Version;
             base.SQLType = ME_WF_Pending_View.SQLType;
-            base.Body = ME_WF_Pending_View.Body;
+            base.Body = ME_WF_Pending_View.Body.Replace("DYNAMICS..", "[" + BaseInformation.SystemDb + "]..");
         }
     }
 }

@@ -72,6 +72,7 @@ BEGIN
 				DELETE @_jsonTable WHERE Co = @CurrCompanyID AND Rcrd = @CurrRecord
 
 				SET @Command = ''
+				SET @Workflow_Error = 0
 
 				SELECT @WorkflowInstance  = WFInstanceID
 					, @WorkflowStepInstanceID = WFStepID
@@ -107,6 +108,8 @@ BEGIN
 						, @Workflow_Error OUT
 				END
 
+				IF (@Workflow_Error <> 0)
+					RAISERROR('Workflow record %d of company %d was not processed: error %d', 16, 1, @CurrRecord, @CurrCompanyID, @Workflow_Error)
 			END
 
 			EXEC " + ME_WF_Synchronize.Name + @" @IntercompanyID

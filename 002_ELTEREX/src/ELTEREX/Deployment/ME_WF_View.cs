@@ -38,7 +38,7 @@ SELECT * FROM
 			ON wfDX_Dist.WFInstanceID = wfD.WFInstanceID
 			AND wfDX_Dist.ME_TextType = 4
 		LEFT OUTER JOIN " + ME_WF240494.Name + @" WF94
-			ON WF94.Attachment_ID LIKE 'MMW01/' + LTRIM(STR(CMPANYID)) + '/' + LTRIM(STR(WF_ID)) + '%'
+			ON WF94.Attachment_ID LIKE 'MMW01/' + LTRIM(STR(CMPANYID)) + '/' + LTRIM(STR(WF_ID)) + '/%'
 ) AS Core
 WHERE RowID = 1";
         public ME_WF_View(ME_SQL_Base_Information BaseInformation) : base(BaseInformation)

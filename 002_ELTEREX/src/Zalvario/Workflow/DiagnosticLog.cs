@@ -37,7 +37,7 @@ namespace Zalvario.Workflow
 		public DiagnosticLog(Exception ex)
 		{
 			IncidentText = ex.Message;
-			var xElement = ToXml(ex);
+			XmlData = ToXml(ex);
 		}
 
 		private XElement ToXml(Exception ex)

@@ -44,7 +44,7 @@ namespace Zalvario.Workflow
 
 		private static string AddInVersion => AddIn_Major + "." + AddIn_Minor + "." + AddIn_Build + "." + AddIn_Sprint;
 
-		private static string AddInDate => "(" + AddIn_Build + "." + AddIn_Sprint + "." + AddinFileInfo.LastWriteTime.ToString("yyyyMMdd.hhmmss") + ")";
+		private static string AddInDate => "(" + AddIn_Build + "." + AddIn_Sprint + "." + AddinFileInfo.LastWriteTime.ToString("yyyyMMdd.HHmmss") + ")";
 
 		private static string ADDIN_NAME => ReflectedModule.Name.Replace('.', ' ').Replace('_', ' ').Replace("AddIn", "").Trim();
 
@@ -133,7 +133,7 @@ namespace Zalvario.Workflow
 			//  Run the SQL_Procedure when the About window opens
 			MekormaProductsManager.Forms.MepAbout.About.OpenAfterOriginal += (sender, args) =>
 			{
-				SQL_Synchronize("Submitted");
+				SQL_Synchronize("About");
 			};
 
 			//  GP Approval Events

@@ -97,7 +97,7 @@ namespace Zalvario.Workflow
 			{
 				var xmlSerializer = new XmlSerializer(typeof(T));
 				xmlSerializer.Serialize(streamWriter, obj);
-				return XElement.Parse(Encoding.ASCII.GetString(memoryStream.ToArray()));
+				return XElement.Parse(Encoding.UTF8.GetString(memoryStream.ToArray()));
 			}
 		}
 

@@ -12,9 +12,9 @@ namespace Zalvario.Workflow.Connector
 
 		public string GPMinor => assemblyVersionSplit[1].PadLeft(2, '0');
 
-		public string MEBuild => (assemblyVersionSplit[2] + "0000").Substring(0, assemblyVersionSplit[2].Length - 2);
+		public string MEBuild => (assemblyVersionSplit[2].PadLeft(2, '0') + "0000").Substring(0, assemblyVersionSplit[2].PadLeft(2, '0').Length - 2);
 
-		public string MESprint => (assemblyVersionSplit[2] + "0000").Substring(assemblyVersionSplit[2].Length - 2, 2).Replace('0', ' ').TrimStart().Replace(' ', '0');
+		public string MESprint => (assemblyVersionSplit[2].PadLeft(2, '0') + "0000").Substring(assemblyVersionSplit[2].PadLeft(2, '0').Length - 2, 2).Replace('0', ' ').TrimStart().Replace(' ', '0');
 
 		public string GPFullVersion => GPMajor + "." + GPMinor + "." + MEBuild.PadLeft(4, '0');
 

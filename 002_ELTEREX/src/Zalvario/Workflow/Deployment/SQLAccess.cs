@@ -18,6 +18,7 @@ namespace Zalvario.Workflow.Deployment
             if (sqlConnection.State != System.Data.ConnectionState.Open)
                 sqlConnection.Open();
 
+            using (sqlConnection)
             using (SqlCommand command = sqlConnection.CreateCommand())
             {
                 var sqlEventViewerText =

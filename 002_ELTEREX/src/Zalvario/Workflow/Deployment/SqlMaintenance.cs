@@ -20,7 +20,7 @@ public static class SqlMaintenance
 
 		var baseInformation = new ME_SQL_Base_Information
 			{
-				SystemDb = "DYNAMICS",
+				SystemDb = gpInformation.SystemDB,
 				CompanyDb = "",
 				ProductID = gpInformation.AppVersion.ProductID,
 				GPVersion = gpInformation.AppVersion.GPFullVersion
@@ -41,7 +41,7 @@ public static class SqlMaintenance
 
 		var baseInformation = new ME_SQL_Base_Information
 		{
-			SystemDb = "DYNAMICS",
+			SystemDb = gpInformation.SystemDB,
 			CompanyDb = companyDb,
 			ProductID = gpInformation.AppVersion.ProductID,
 			GPVersion = gpInformation.AppVersion.GPFullVersion
