@@ -417,7 +417,7 @@ namespace Zalvario.Purchasing
         /// <returns></returns>
         public static List<PmDistribution> GetForDocument(SqlConnection connection, DocumentType documentType, string voucherNumber, string batchNumber = null)
         {
-            var pmDocument = PmDocument.Get(connection, documentType, voucherNumber, batchNumber, false, false, false, "XPM_Cchecks");
+            var pmDocument = PmDocument.Get(connection, documentType, voucherNumber, batchNumber, false, false, false, Constants.ComputerChecksBatchSource);
             
             return GetForDocument(connection, pmDocument);
         }

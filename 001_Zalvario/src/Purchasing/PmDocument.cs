@@ -39,7 +39,7 @@ namespace Zalvario.Purchasing
             return Get(connection, documentType, voucherNumber, null, false, false, false);
         }
 
-        public static PmDocument Get(SqlConnection connection, DocumentType documentType, string voucherNumber, string batchNumber, bool includeApplyInformation, bool includeDistributions, bool includePaymentApplyInformation, string batchSource = "XPM_Cchecks")
+        public static PmDocument Get(SqlConnection connection, DocumentType documentType, string voucherNumber, string batchNumber, bool includeApplyInformation, bool includeDistributions, bool includePaymentApplyInformation, string batchSource = Constants.ComputerChecksBatchSource)
         {
             PmDocument retValue = null;
             using (CompanyModel company = new CompanyModel(connection))
