@@ -31,11 +31,11 @@ namespace Zalvario.Purchasing
 		{
 			using (var companyContext = new CompanyModel(connection))
 			{
-				var remitToAddressId = companyContext.Vendors.Where(v => v.VendorId == vendorId).FirstOrDefault();
+				var vendor = companyContext.Vendors.Where(v => v.VendorId == vendorId).FirstOrDefault();
 
-				return !remitToAddressId?.VendorAddressCodeRemitTo.IsNullOrWhiteSpace() ?? false
-					? remitToAddressId?.VendorAddressCodeRemitTo.TrimEnd() ?? string.Empty
-					: remitToAddressId?.VendorAddressCodePrimary.TrimEnd();
+				return !vendor?.VendorAddressCodeRemitTo.IsNullOrWhiteSpace() ?? false
+					? vendor?.VendorAddressCodeRemitTo.TrimEnd() ?? string.Empty
+					: vendor?.VendorAddressCodePrimary.TrimEnd();
 			}
 		}
 	}

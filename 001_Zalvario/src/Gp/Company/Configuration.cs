@@ -5,7 +5,7 @@ using System.Linq;
 namespace Zalvario.Gp.Company
 {
 	/// <summary>
-	/// SY01500 - Company Master.
+	/// SY00100 - System Database.
 	/// </summary>
 	public class Configuration
     {
@@ -30,7 +30,7 @@ namespace Zalvario.Gp.Company
 		internal SySystemDb SystemDbConfiguration { get; set; }
 
 		/// <summary>
-		/// Gets information from the SY01500 from the database and returns it as an instance of the Configuration class.
+		/// Gets information from the SY00100 from the database and returns it as an instance of the Configuration class.
 		/// </summary>
 		/// <param name="connection">SqlConncection to the company database.</param>
 		/// <returns>A new instance of the Configuration class</returns>

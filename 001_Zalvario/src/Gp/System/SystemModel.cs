@@ -25,10 +25,10 @@ namespace Zalvario.Gp.System
 
         public static SystemModel GetForCompany(SqlConnection connection)
         {
-            using (var system = new CompanyModel(connection))
+            using (var company = new CompanyModel(connection))
             {
 
-                var systemDb = system.SystemSetting.Select(s => s.DatabaseName).FirstOrDefault();
+                var systemDb = company.SystemSetting.Select(s => s.DatabaseName).FirstOrDefault();
 
                 if (string.IsNullOrEmpty(systemDb))
                     throw new Exception("Cannot find system database from company setup");
