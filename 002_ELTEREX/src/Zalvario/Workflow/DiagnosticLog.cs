@@ -55,7 +55,6 @@ namespace Zalvario.Workflow
 		{
 			EventLog.Log = MekormaEventLog;
 			EventLog.Source = DocBridgeConnectorEventSource;
-			var isAdmin = Utils.IsAdministrator;
 			if (!EventLog.SourceExists(DocBridgeConnectorEventSource))
 			{
 				EventLog.CreateEventSource(DocBridgeConnectorEventSource, MekormaEventLog);

@@ -100,7 +100,7 @@ namespace Zalvario.Workflow
 				if (msg.ToUpper() == "TRUE")
 				{
 					var warning = "\r\n" + ADDIN_NAME + " addin is installed, but the matching dictionary\r\n    - " + missingChunk + "\r\nis missing or the wrong version.\r\n\r\n\r\nMekorma will not function properly until this has been resolved.";
-					MessageBox.Show(warning, "" + ADDIN_NAME + " AddIn - Version " + AddInVersion);
+					MessageBox.Show(warning, ADDIN_NAME + " AddIn - Version " + AddInVersion);
 				}
 				return false;
 			}
@@ -128,7 +128,6 @@ namespace Zalvario.Workflow
 		private static void InitializeGPWorkflowInterface()
 		{
 			var WfEngine = Dynamics.Forms.WfEngine;
-			var SQL_Procedure = ME_WF_Synchronize.Name;
 
 			//  Run the SQL_Procedure when the About window opens
 			MekormaProductsManager.Forms.MepAbout.About.OpenAfterOriginal += (sender, args) =>
@@ -165,7 +164,6 @@ namespace Zalvario.Workflow
 
 		private static void SQL_Synchronize(string IN_Activity)
 		{
-			var WfEngine = Dynamics.Forms.WfEngine;
 			var SQL_Procedure = ME_WF_Synchronize.Name;
 
 			var dbCompany = new TableMaintenance(GPConnector.Settings) { dbType = Connector.GPInformation.gpDBType.Company };

@@ -32,7 +32,7 @@ namespace Zalvario.Workflow.Connector
 
 		public GPConnector(GPInformation gpInformation = null)
 		{
-			var success = GPConnection.Startup();
+			GPConnection.Startup();
 			GPConnObj = new GPConnection();
 			GPConnObj.Init("Mekorma", "<GP_CONNECTION_APP_KEY>");
 

@@ -10,7 +10,7 @@ namespace Zalvario.Workflow.Deployment
 
 		private static void Initialize()
 		{
-			var success = GPConnection.Startup();
+			GPConnection.Startup();
 			_gpConnObj = new GPConnection();
 			_gpConnObj.Init("Mekorma", "<GP_CONNECTION_APP_KEY>");
 			_gpConnObj.LoginCompatibilityMode = false;

@@ -16,7 +16,6 @@ public static class SqlMaintenance
 	public static void InvokeSystem(GPInformation gpInformation)
 	{
 		var tableMaintenanceSystem = new TableMaintenance(gpInformation) { dbType = GPInformation.gpDBType.System };
-		var tableMaintenanceSystemForceAll = new TableMaintenance(gpInformation) { dbType = GPInformation.gpDBType.System, sqlAction = SqlActions };
 
 		var baseInformation = new ME_SQL_Base_Information
 			{
