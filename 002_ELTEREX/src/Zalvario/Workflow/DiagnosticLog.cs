@@ -10,7 +10,7 @@ namespace Zalvario.Workflow
 
 		private static string MekormaEventLog => "Mekorma";
 
-		private static string DocBridgeConnectorEventSource => "Mekorma Products Manager - Support Tool";
+		private static string SupportToolEventSource => "Mekorma Products Manager - Support Tool";
 
 		public short DictionaryId { get; set; }
 
@@ -54,10 +54,10 @@ namespace Zalvario.Workflow
 		public static void Initialize()
 		{
 			EventLog.Log = MekormaEventLog;
-			EventLog.Source = DocBridgeConnectorEventSource;
-			if (!EventLog.SourceExists(DocBridgeConnectorEventSource))
+			EventLog.Source = SupportToolEventSource;
+			if (!EventLog.SourceExists(SupportToolEventSource))
 			{
-				EventLog.CreateEventSource(DocBridgeConnectorEventSource, MekormaEventLog);
+				EventLog.CreateEventSource(SupportToolEventSource, MekormaEventLog);
 				EventLog.WriteEntry("Event Source Created", EventLogEntryType.Information);
 			}
 		}
